@@ -78,9 +78,13 @@ public abstract class HudRules<T> : Host where T : MonoBehaviour, new() {
 		Frame(KeyCode.Escape);
 		Assert.Equal(1, Shown("PauseMenu"));
 		GameManager.enterState(GameScript.State.PLAY.ToString());
+		GameConfig.setPaused(false);
+		ReplayManagerScript.start();
 		hud.gameObject.SendMessage("PauseButtonClicked");
 		Assert.Equal(2, Shown("PauseMenu"));
 		Assert.Equal(0f, Time.timeScale);
+		Assert.True(GameConfig.getPaused());
+		Assert.Equal(!(hud is HudMenuListener), ReplayManagerScript.isRecording);
 	}
 }
 

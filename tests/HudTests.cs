@@ -44,6 +44,11 @@ public abstract class HudRules<T> : Host where T : MonoBehaviour, new() {
 		Assert.Equal("1", Part<UILabel>("strokes").text);
 		Assert.Equal("labelBGRed", Part<UISprite>("strokesSpriteBG").spriteName);
 		Assert.True(Part<GameObject>("buyStrokeButton").activeSelf);
+		// Once the level is won no stroke is sold.
+		Make("WinMenu", "winMenu");
+		Frame(KeyCode.LeftControl);
+		Assert.False(Part<GameObject>("buyStrokeButton").activeSelf);
+		Assert.Equal(75, ControllerScript.getCoins());
 	}
 
 	[Fact]

@@ -51,9 +51,8 @@ namespace QuaneTro
 		
 		// Update is called once per frame
 		void Update () {
-					// A win or loss menu hides the buy button each frame, but the check further
-					// down can turn it back on in the same frame while strokes left stays at 1 or
-					// below.
+					// A win or loss menu hides the buy button each frame; the check further down
+					// keeps it hidden while either menu is open.
 					if(GameObject.FindGameObjectWithTag("winMenu")!=null||GameObject.FindGameObjectWithTag("lossMenu")!=null)
 					{
 						buyStrokeButton.SetActive(false);
@@ -66,7 +65,7 @@ namespace QuaneTro
 			if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1)
 			{
 				strokesSpriteBG.spriteName = "labelBGRed";
-				if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1)
+				if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1&&GameObject.FindGameObjectWithTag("winMenu")==null&&GameObject.FindGameObjectWithTag("lossMenu")==null)
 				{
 					Debug.Log("buyStrokeButton.SetActive(true);");
 					buyStrokeButton.SetActive(true);

@@ -67,7 +67,7 @@ namespace QuaneTro
 			if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1)
 			{
 				strokesSpriteBG.spriteName = "labelBGRed";
-				if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1)
+				if((GameConstants.parLevel[ControllerScript.CURRENT_PLAYING_EPISODE-1,ControllerScript.CURRENT_PLAYING_LEVEL-1] - m_gameScript.getNomStrokes()) <= 1&&GameObject.FindGameObjectWithTag("winMenu")==null&&GameObject.FindGameObjectWithTag("lossMenu")==null)
 				{
 					Debug.Log("buyStrokeButton.SetActive(true);");
 					buyStrokeButton.SetActive(true);

@@ -35,7 +35,7 @@ public class LevelSelectionListener : MonoBehaviour {
 			Debug.Log(ControllerScript.CURRENT_PLAYING_EPISODE + " level " + ControllerScript.CURRENT_PLAYING_LEVEL);
 			// The analytics value is episode times level, so episode 2 level 3 and episode 3 level
 			// 2 both send 6.
-			GameAnalyticsManager.SendCustomEvent("levelPlayed",(float)(ControllerScript.CURRENT_PLAYING_EPISODE * ControllerScript.CURRENT_PLAYING_LEVEL));
+			GameAnalyticsManager.SendCustomEvent("levelPlayed",ControllerScript.CURRENT_PLAYING_EPISODE * ControllerScript.CURRENT_PLAYING_LEVEL);
 			ControllerScript.LoadGamePlayScene();
 		}
 		else

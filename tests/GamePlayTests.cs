@@ -21,13 +21,13 @@ public class GamePlayTests : Host {
 		Assert.Equal(1, Shown("Level1"));
 		Assert.True(manager.tutorHud.activeSelf);
 		Assert.False(manager.simpleHud.activeSelf);
-		ControllerScript.CURRENT_PLAYING_EPISODE = 3;
-		ControllerScript.CURRENT_PLAYING_LEVEL = 12;
+		ControllerScript.CURRENT_PLAYING_EPISODE = GameConstants.TOTAL_NUMBER_OF_EPISODES;
+		ControllerScript.CURRENT_PLAYING_LEVEL = GameConstants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE;
 		Open();
-		Assert.Equal(1, Shown("Level12"));
+		Assert.Equal(1, Shown("Level" + GameConstants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE));
 		Assert.False(manager.tutorHud.activeSelf);
 		Assert.True(manager.simpleHud.activeSelf);
-		ControllerScript.CURRENT_PLAYING_LEVEL = 13;
+		ControllerScript.CURRENT_PLAYING_LEVEL = GameConstants.TOTAL_NUMBER_OF_LEVELS_PER_EPISODE + 1;
 		Assert.Throws<System.ArgumentException>(() => Open());
 	}
 
